@@ -5,6 +5,7 @@ namespace ConfigWizard {
     using System.Text;
     using System.Windows.Forms;
     using System.IO;
+    using System.IO.Ports;
     /// <summary>
     /// Holds one wizard session's settings and turns them into controller tag CSV lines and back.
     /// Every value is carried in the tag name or data type, so the file layout here must match what

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.IO.Ports;
 using System.Windows.Forms;
 using ConfigWizard.Properties;
 
