@@ -1,4 +1,3 @@
-using System;
 using System.Drawing.Printing;
 using System.Linq;
 using System.Reflection;
@@ -16,28 +15,13 @@ namespace ConfigWizard.Tests
                 .Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray();
         }
 
-        static MasterCmd Add(DataContainer config, string name, RegType type, DataFlow flow)
-        {
-            MasterCmd mc = new MasterCmd(Guid.NewGuid());
-            mc.Name = name;
-            mc.Index = config.CollectionMasterCommand.Count + 1;
-            mc.Station = 2;
-            mc.RegsterType = type;
-            mc.From = 5;
-            mc.Size = 4;
-            mc.DataDirection = flow;
-            mc.Swap = SWAP.DCBA;
-            config.CollectionMasterCommand.Add(mc.id, mc);
-            return mc;
-        }
-
         [Fact]
         public void TheMasterSummaryListsEachCommandAndOffersDiagnostics()
         {
             DataContainer config = new DataContainer();
             config.MasterRole = true;
-            MasterCmd write = Add(config, "Speed", RegType.Rsg4Real, DataFlow.Ab2Modbus);
-            MasterCmd read = Add(config, "Inputs", RegType.Coil0, DataFlow.Modbus2AB);
+            MasterCmd write = Add(config, "Speed", 2, RegType.Rsg4Real, 5, 4, DataFlow.Ab2Modbus, SWAP.DCBA);
+            MasterCmd read = Add(config, "Inputs", 2, RegType.Coil0, 5, 4, DataFlow.Modbus2AB, SWAP.DCBA);
             Summary page = Host(new Summary(config));
             page.InputData();
 

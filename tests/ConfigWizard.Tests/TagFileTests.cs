@@ -17,19 +17,6 @@ namespace ConfigWizard.Tests
             if (Directory.Exists(folder)) Directory.Delete(folder, true);
         }
 
-        static MasterCmd Command(string name, int station, RegType type, int from, int size, DataFlow flow, SWAP swap)
-        {
-            MasterCmd mc = new MasterCmd(Guid.NewGuid());
-            mc.Name = name;
-            mc.Station = station;
-            mc.RegsterType = type;
-            mc.From = from;
-            mc.Size = size;
-            mc.DataDirection = flow;
-            mc.Swap = swap;
-            return mc;
-        }
-
         static DataContainer Master()
         {
             DataContainer config = new DataContainer();
@@ -39,15 +26,9 @@ namespace ConfigWizard.Tests
             config.PollDelay = 500;
             config.RespTimeOut = 1200;
             config.ActivationCode = Code;
-            MasterCmd[] commands = {
-                Command("Pump", 2, RegType.Rsg4Int, 5, 10, DataFlow.Ab2Modbus, SWAP.ABCD),
-                Command("Valves", 3, RegType.Coil1, 7, 16, DataFlow.Modbus2AB, SWAP.ABCD),
-                Command("Flow", 4, RegType.Rsg4Real, 100, 6, DataFlow.Ab2Modbus, SWAP.CDAB) };
-            for (int i = 0; i < commands.Length; i++)
-            {
-                commands[i].Index = i + 1;
-                config.CollectionMasterCommand.Add(commands[i].id, commands[i]);
-            }
+            Add(config, "Pump", 2, RegType.Rsg4Int, 5, 10, DataFlow.Ab2Modbus, SWAP.ABCD);
+            Add(config, "Valves", 3, RegType.Coil1, 7, 16, DataFlow.Modbus2AB, SWAP.ABCD);
+            Add(config, "Flow", 4, RegType.Rsg4Real, 100, 6, DataFlow.Ab2Modbus, SWAP.CDAB);
             return config;
         }
 

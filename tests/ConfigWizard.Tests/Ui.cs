@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -23,6 +24,24 @@ namespace ConfigWizard.Tests
         public static void Click(Control root, string name)
         {
             Find<Button>(root, name).PerformClick();
+        }
+
+        /// <summary>
+        /// Adds a master command at the end of the list, as the master page does.
+        /// </summary>
+        public static MasterCmd Add(DataContainer config, string name, int station, RegType type, int from, int size, DataFlow flow, SWAP swap)
+        {
+            MasterCmd mc = new MasterCmd(Guid.NewGuid());
+            mc.Name = name;
+            mc.Index = config.CollectionMasterCommand.Count + 1;
+            mc.Station = station;
+            mc.RegsterType = type;
+            mc.From = from;
+            mc.Size = size;
+            mc.DataDirection = flow;
+            mc.Swap = swap;
+            config.CollectionMasterCommand.Add(mc.id, mc);
+            return mc;
         }
 
         /// <summary>
