@@ -467,7 +467,7 @@ namespace ConfigWizard {
                 string[] alllines;
                 try
                 {
-                    alllines = File.ReadAllLines(path, Encoding.UTF8);
+                    alllines = File.ReadAllLines(path, Encoding.Default);
                 }
                 catch (Exception ex)
                 {

@@ -310,7 +310,8 @@ namespace ConfigWizard
 
         private void SetControlEnable(bool enable)
         {
-            btn_DataFlow.Enabled = enable;
+            // The direction of the read-only types (indexes 1, 2 and 4) stays pinned.
+            btn_DataFlow.Enabled = enable && comboBox_RegType.SelectedIndex != 1 && comboBox_RegType.SelectedIndex != 2 && comboBox_RegType.SelectedIndex != 4;
             btn_New.Enabled = enable;
             comboBox_RegType.Enabled = enable;
             num_Slaveid.Enabled = enable;
@@ -582,10 +583,13 @@ namespace ConfigWizard
                     fc = Color.Black;
                 }
                 MasterCmd mc = listBox.Items[e.Index] as MasterCmd;
-                // Fill in the background and forecolor you want
-                e.Graphics.FillRectangle(new SolidBrush(bc), e.Bounds);
-                // Draw the text
-                e.Graphics.DrawString(mc.Name, e.Font, new SolidBrush(fc), e.Bounds);
+                using (SolidBrush back = new SolidBrush(bc), fore = new SolidBrush(fc))
+                {
+                    // Fill in the background and forecolor you want
+                    e.Graphics.FillRectangle(back, e.Bounds);
+                    // Draw the text
+                    e.Graphics.DrawString(mc.Name, e.Font, fore, e.Bounds);
+                }
                 // Draw a rectangle around the item
                 e.DrawFocusRectangle();
             }  

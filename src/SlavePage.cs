@@ -77,12 +77,12 @@ namespace ConfigWizard
             // current last31size, which is 0 on the first load, so it goes up.
             num_size_31.Value = config.Rsg31.Size;
             String text31 = "31001 to {0:D5}";
-            textBox_31.Text = String.Format(text31, 31000 + config.Rsg31.Size);
+            textBox_31.Text = String.Format(text31, 31000 + (int)num_size_31.Value);
 
             ck_41.Checked = config.Rsg41.Enable;
             num_size_41.Value = config.Rsg41.Size;
             String text41 = "41001 to {0:D5}";
-            textBox_41.Text = String.Format(text41, 41000 + config.Rsg41.Size);
+            textBox_41.Text = String.Format(text41, 41000 + (int)num_size_41.Value);
 
             // An ID outside 1..247 would make the Value assignment throw, so 1 is used instead.
             if ((config.SlaveID > 0) && (config.SlaveID < 248))//maximum station address is 247

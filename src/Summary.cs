@@ -12,6 +12,8 @@ namespace ConfigWizard
         DataContainer config = null;
         string ConfigFilePath = null;
         private bool lstInited;
+        // Lines of the summary text already printed by earlier pages of the current print.
+        private int printedLines;
         public Summary(DataContainer Data)
         {
             InitializeComponent();
@@ -315,13 +317,21 @@ namespace ConfigWizard
         }
 
         /// <summary>
-        /// The whole text is drawn on one page at a fixed offset with no line breaking and no
-        /// HasMorePages, so a long summary runs off the page.
+        /// Draws as many lines of the text as fit above the bottom margin at a fixed offset, with
+        /// no line breaking, and asks for another page while lines are left.
         /// </summary>
         private void printDocument1_PrintPage(object sender, PrintPageEventArgs e)
         {
             // The summary text is taken from the hidden rich text box, which InputData fills.
-            e.Graphics.DrawString(richTextBox.Text, new Font("Arial", 10, FontStyle.Regular), Brushes.Black, 50, 125);
+            string[] lines = richTextBox.Text.Split('\n');
+            using (Font font = new Font("Arial", 10, FontStyle.Regular))
+            {
+                int count = Math.Min((int)((e.MarginBounds.Bottom - 125) / font.GetHeight(e.Graphics)), lines.Length - printedLines);
+                e.Graphics.DrawString(string.Join("\n", lines, printedLines, count), font, Brushes.Black, 50, 125);
+                printedLines += count;
+            }
+            e.HasMorePages = printedLines < lines.Length;
+            if (!e.HasMorePages) printedLines = 0;
         }
 
         /// <summary>

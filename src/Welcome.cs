@@ -101,8 +101,8 @@ namespace ConfigWizard
         private void bkworker_RunWorkerCompleted(object sender,
            RunWorkerCompletedEventArgs e)
         {
-            // Only the address fields and slot are re-enabled here. Buttons come back when a
-            // field's change handler next calls EnableButtons.
+            // Only the address fields, slot and MAC controls are re-enabled here. Buttons come back
+            // when a field's change handler next calls EnableButtons.
             progressBar_set.Value = 100;
             MessageBox.Show(ConfigWizard.Properties.Resources.PostSuccess);
             progressBar_set.Value = 0;
@@ -116,6 +116,8 @@ namespace ConfigWizard
             ipEditBox_submask.Enabled = enable;
             ipEditBox_IP.Enabled = enable;
             numericUpDown_slot.Enabled = enable;
+            checkBox_Mac.Enabled = enable;
+            textBox_Mac.Enabled = enable && checkBox_Mac.Checked;
         }
 
         private int ProcessProgress(object sender, DoWorkEventArgs e)

@@ -86,6 +86,7 @@ namespace ConfigWizard.Tests
             Find<ComboBox>(page, "comboBox_RegType").SelectedIndex = (int)type;
             Assert.False(Find<Button>(page, "btn_DataFlow").Enabled);
             Click(page, "btn_New");
+            Assert.False(Find<Button>(page, "btn_DataFlow").Enabled);
             Assert.Equal(DataFlow.Modbus2AB, ((MasterCmd)list.Items[1]).DataDirection);
         }
     }

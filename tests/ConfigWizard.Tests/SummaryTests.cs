@@ -54,7 +54,7 @@ namespace ConfigWizard.Tests
         }
 
         [Fact]
-        public void PrintingDrawsTheSummaryTextOnOnePage()
+        public void PrintingDrawsTheSummaryTextOnAsManyPagesAsItNeeds()
         {
             DataContainer config = new DataContainer();
             config.Rsg30.Enable = true;
@@ -68,11 +68,23 @@ namespace ConfigWizard.Tests
             Assert.Contains(string.Format(Properties.Resources.PrintFormat, 1, "Rgst30001", "INT[1]", config.Rsg30.Description), text);
             Assert.Contains(string.Format(Properties.Resources.PrintFormat, 2, "Rgst40001", "INT[1]", config.Rsg40.Description), text);
 
+            Assert.Equal(1, PrintedPages(page));
+
+            config.MasterRole = true;
+            for (int i = 0; i < 40; i++) Add(config, "Command_" + i, 1, RegType.Rsg4Int, i, 1, DataFlow.Modbus2AB, SWAP.ABCD);
+            page.InputData();
+            int pages = PrintedPages(page);
+            Assert.True(pages > 1);
+            Assert.Equal(pages, PrintedPages(page));
+        }
+
+        static int PrintedPages(Summary page)
+        {
             PrintDocument document = (PrintDocument)typeof(Summary).GetField("printDocument1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
             PreviewPrintController preview = new PreviewPrintController();
             document.PrintController = preview;
             document.Print();
-            Assert.Single(preview.GetPreviewPageInfo());
+            return preview.GetPreviewPageInfo().Length;
         }
     }
 }
