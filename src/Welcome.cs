@@ -11,7 +11,7 @@ namespace ConfigWizard
     public partial class Welcome : MyUserControl
     {
         private DataContainer config;
-        private UdpClient clinet;
+        private UdpClient client;
         private bool RefreshSucc;
         private string CurIP;
 
@@ -62,24 +62,23 @@ namespace ConfigWizard
             {
                 TimeoutObject.Reset();
 
-                if (clinet != null)
+                if (client != null)
                 {
-                    clinet.Close();
+                    client.Close();
                 }
                 // The client binds local port 22951, the same as the remote port. The previous
                 // client is closed first so the new bind does not collide with an open socket on
                 // that port.
-                clinet = new UdpClient(22951);
+                client = new UdpClient(22951);
                 // The 2000 ms receive timeout bounds how long RecvMsg blocks on the UI thread
                 // before it returns null.
-                clinet.Client.ReceiveTimeout = 2000;
-                clinet.Client.SendTimeout = 1000;
+                client.Client.ReceiveTimeout = 2000;
+                client.Client.SendTimeout = 1000;
 
-                clinet.Connect(remoteEndPoint, port);
+                client.Connect(remoteEndPoint, port);
 
             }
-            catch (Exception ex)
-
+            catch
             {
                 return false;
             }
@@ -187,7 +186,7 @@ namespace ConfigWizard
                 // The slot control's Maximum is 255, so this conversion fits in a byte.
                 Slot = Convert.ToByte(numericUpDown_slot.Value);
             }
-            catch (Exception e)
+            catch
             {
                 ret = false;
             }
@@ -366,9 +365,9 @@ namespace ConfigWizard
 
         public void DeInitNetWork()
         {
-            if (clinet != null)
+            if (client != null)
             {
-                clinet.Close();
+                client.Close();
             }
         }
 
@@ -377,11 +376,10 @@ namespace ConfigWizard
             try
             {
                 byte[] msg = System.Text.Encoding.UTF8.GetBytes(str);//自动转换 
-                clinet.Send(msg, msg.Length);
+                client.Send(msg, msg.Length);
             }
-            catch (Exception ex)
+            catch
             {
-                string s = ex.Message;
             }
 
         }
@@ -390,11 +388,10 @@ namespace ConfigWizard
         {
             try
             {
-                clinet.Send(msg, msg.Length);
+                client.Send(msg, msg.Length);
             }
-            catch (Exception ex)
+            catch
             {
-                string s = ex.Message;
             }
 
         }
@@ -408,11 +405,10 @@ namespace ConfigWizard
             {
                 // Receive blocks until a datagram arrives or the socket's ReceiveTimeout expires.
                 // On timeout, or on a closed socket, it throws, and this method returns null.
-                receiveBytes = clinet.Receive(ref point);
+                receiveBytes = client.Receive(ref point);
             }
-            catch (Exception ex)
+            catch
             {
-                string s = ex.Message;
                 return null;
             }
             return receiveBytes;          
