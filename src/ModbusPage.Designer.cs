@@ -35,9 +35,9 @@ namespace ConfigWizard
             this.label2 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.numeric_ResTimeOut = new System.Windows.Forms.NumericUpDown();
-            this.numeric_PullDelay = new System.Windows.Forms.NumericUpDown();
+            this.numeric_PollDelay = new System.Windows.Forms.NumericUpDown();
             this.label_ResTimeOut = new System.Windows.Forms.Label();
-            this.label_PullDelay = new System.Windows.Forms.Label();
+            this.label_PollDelay = new System.Windows.Forms.Label();
             this.radio_AsSlave = new System.Windows.Forms.RadioButton();
             this.radio_AsMaster = new System.Windows.Forms.RadioButton();
             this.groupBox_SerialConfig = new System.Windows.Forms.GroupBox();
@@ -54,7 +54,7 @@ namespace ConfigWizard
             this.group_activation.SuspendLayout();
             this.groupBox_ABSetting.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numeric_ResTimeOut)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numeric_PullDelay)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numeric_PollDelay)).BeginInit();
             this.groupBox_SerialConfig.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -92,9 +92,9 @@ namespace ConfigWizard
             this.groupBox_ABSetting.Controls.Add(this.label2);
             this.groupBox_ABSetting.Controls.Add(this.label1);
             this.groupBox_ABSetting.Controls.Add(this.numeric_ResTimeOut);
-            this.groupBox_ABSetting.Controls.Add(this.numeric_PullDelay);
+            this.groupBox_ABSetting.Controls.Add(this.numeric_PollDelay);
             this.groupBox_ABSetting.Controls.Add(this.label_ResTimeOut);
-            this.groupBox_ABSetting.Controls.Add(this.label_PullDelay);
+            this.groupBox_ABSetting.Controls.Add(this.label_PollDelay);
             this.groupBox_ABSetting.Controls.Add(this.radio_AsSlave);
             this.groupBox_ABSetting.Controls.Add(this.radio_AsMaster);
             this.groupBox_ABSetting.Location = new System.Drawing.Point(173, 3);
@@ -146,25 +146,25 @@ namespace ConfigWizard
             0,
             0});
             // 
-            // numeric_PullDelay
+            // numeric_PollDelay
             // 
-            this.numeric_PullDelay.Enabled = false;
-            this.numeric_PullDelay.Location = new System.Drawing.Point(218, 115);
-            this.numeric_PullDelay.Maximum = new decimal(new int[] {
+            this.numeric_PollDelay.Enabled = false;
+            this.numeric_PollDelay.Location = new System.Drawing.Point(218, 115);
+            this.numeric_PollDelay.Maximum = new decimal(new int[] {
             9999,
             0,
             0,
             0});
-            this.numeric_PullDelay.Minimum = new decimal(new int[] {
+            this.numeric_PollDelay.Minimum = new decimal(new int[] {
             250,
             0,
             0,
             0});
-            this.numeric_PullDelay.Name = "numeric_PullDelay";
-            this.numeric_PullDelay.ReadOnly = true;
-            this.numeric_PullDelay.Size = new System.Drawing.Size(82, 20);
-            this.numeric_PullDelay.TabIndex = 4;
-            this.numeric_PullDelay.Value = new decimal(new int[] {
+            this.numeric_PollDelay.Name = "numeric_PollDelay";
+            this.numeric_PollDelay.ReadOnly = true;
+            this.numeric_PollDelay.Size = new System.Drawing.Size(82, 20);
+            this.numeric_PollDelay.TabIndex = 4;
+            this.numeric_PollDelay.Value = new decimal(new int[] {
             250,
             0,
             0,
@@ -179,14 +179,14 @@ namespace ConfigWizard
             this.label_ResTimeOut.TabIndex = 3;
             this.label_ResTimeOut.Text = "从站响应超时(Slave Response TimeOut):";
             // 
-            // label_PullDelay
+            // label_PollDelay
             // 
-            this.label_PullDelay.AutoSize = true;
-            this.label_PullDelay.Location = new System.Drawing.Point(9, 119);
-            this.label_PullDelay.Name = "label_PullDelay";
-            this.label_PullDelay.Size = new System.Drawing.Size(185, 13);
-            this.label_PullDelay.TabIndex = 2;
-            this.label_PullDelay.Text = "主站命令间隔(Delay Between Polls):";
+            this.label_PollDelay.AutoSize = true;
+            this.label_PollDelay.Location = new System.Drawing.Point(9, 119);
+            this.label_PollDelay.Name = "label_PollDelay";
+            this.label_PollDelay.Size = new System.Drawing.Size(185, 13);
+            this.label_PollDelay.TabIndex = 2;
+            this.label_PollDelay.Text = "主站命令间隔(Delay Between Polls):";
             // 
             // radio_AsSlave
             // 
@@ -346,7 +346,7 @@ namespace ConfigWizard
             this.groupBox_ABSetting.ResumeLayout(false);
             this.groupBox_ABSetting.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numeric_ResTimeOut)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numeric_PullDelay)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numeric_PollDelay)).EndInit();
             this.groupBox_SerialConfig.ResumeLayout(false);
             this.groupBox_SerialConfig.PerformLayout();
             this.ResumeLayout(false);
@@ -372,9 +372,9 @@ namespace ConfigWizard
         private System.Windows.Forms.GroupBox group_activation;
         private System.Windows.Forms.TextBox textBox_Activation;
         private System.Windows.Forms.Label label_ResTimeOut;
-        private System.Windows.Forms.Label label_PullDelay;
+        private System.Windows.Forms.Label label_PollDelay;
         private System.Windows.Forms.NumericUpDown numeric_ResTimeOut;
-        private System.Windows.Forms.NumericUpDown numeric_PullDelay;
+        private System.Windows.Forms.NumericUpDown numeric_PollDelay;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label Lbl_HowtoGetActi;

@@ -14,13 +14,13 @@ namespace ConfigWizard
         {
             InitializeComponent();
 
-            numeric_PullDelay.Minimum = 250;
-            numeric_PullDelay.Maximum = 9999;
+            numeric_PollDelay.Minimum = DataContainer.MinPollDelay;
+            numeric_PollDelay.Maximum = DataContainer.MaxPollDelay;
 
             // Raising Minimum above the designer's 500 pulls the current Value up to 750, so the
             // control never holds a value below the new floor.
-            numeric_ResTimeOut.Minimum = 750;
-            numeric_ResTimeOut.Maximum = 9999;
+            numeric_ResTimeOut.Minimum = DataContainer.MinRespTimeOut;
+            numeric_ResTimeOut.Maximum = DataContainer.MaxRespTimeOut;
 
             InitLocalString();
             
@@ -47,7 +47,7 @@ namespace ConfigWizard
 
             group_activation.Text = Resources.Activation;
 
-            label_PullDelay.Text = Resources.PullTime;
+            label_PollDelay.Text = Resources.PollTime;
             label_ResTimeOut.Text = Resources.ResTime;
 
             Lbl_HowtoGetActi.Text = Resources.ActivationDesc;
@@ -68,7 +68,7 @@ namespace ConfigWizard
 
             // Assigning a value outside Minimum..Maximum throws, so the stored PollDelay must be
             // within 250..9999 and RespTimeOut within 750..9999.
-            numeric_PullDelay.Value = config.PollDelay;
+            numeric_PollDelay.Value = config.PollDelay;
             numeric_ResTimeOut.Value = config.RespTimeOut;
         }
 
@@ -81,7 +81,7 @@ namespace ConfigWizard
             config.ActivationCode = textBox_Activation.Text;
 
             config.MasterRole = radio_AsMaster.Checked;
-            config.PollDelay = Convert.ToInt32(numeric_PullDelay.Value);
+            config.PollDelay = Convert.ToInt32(numeric_PollDelay.Value);
             config.RespTimeOut = Convert.ToInt32(numeric_ResTimeOut.Value);
 
             // Always returns null.
@@ -126,16 +126,16 @@ namespace ConfigWizard
         {
             if (radio_AsMaster.Checked)
             {
-                numeric_PullDelay.ReadOnly = false;
+                numeric_PollDelay.ReadOnly = false;
                 numeric_ResTimeOut.ReadOnly = false;
-                numeric_PullDelay.Enabled = true;
+                numeric_PollDelay.Enabled = true;
                 numeric_ResTimeOut.Enabled = true;
             }
             else
             {
-                numeric_PullDelay.ReadOnly = true;
+                numeric_PollDelay.ReadOnly = true;
                 numeric_ResTimeOut.ReadOnly = true;
-                numeric_PullDelay.Enabled = false;
+                numeric_PollDelay.Enabled = false;
                 numeric_ResTimeOut.Enabled = false;
             }
         }

@@ -19,7 +19,7 @@ namespace ConfigWizard.Tests
             page.InputData();
             Assert.Equal("19200", Find<ComboBox>(page, "comboBox_Baud").Text);
             Assert.Equal(1, Find<ComboBox>(page, "comboBox_Parity").SelectedIndex);
-            Assert.True(Find<NumericUpDown>(page, "numeric_PullDelay").Enabled);
+            Assert.True(Find<NumericUpDown>(page, "numeric_PollDelay").Enabled);
 
             Find<ComboBox>(page, "comboBox_Baud").SelectedIndex = 2;
             Find<ComboBox>(page, "comboBox_Parity").SelectedIndex = 2;
@@ -51,7 +51,7 @@ namespace ConfigWizard.Tests
             ModbusPage page = new ModbusPage(new DataContainer());
             Find<RadioButton>(page, "radio_AsMaster").Checked = true;
             Find<RadioButton>(page, "radio_AsSlave").Checked = true;
-            Assert.False(Find<NumericUpDown>(page, "numeric_PullDelay").Enabled);
+            Assert.False(Find<NumericUpDown>(page, "numeric_PollDelay").Enabled);
             Assert.True(Find<NumericUpDown>(page, "numeric_ResTimeOut").ReadOnly);
         }
     }
