@@ -298,7 +298,7 @@ namespace ConfigWizard {
                 // The address prefix encodes the register type: 0xxxx, 1xxxx, 3xxxx or 4xxxx. For
                 // example, Coil1 with From 5 gives 10005, written with D5 as "10005". Coil0 with
                 // From 5 gives "00005".
-                switch (MC[i].RegsterType)
+                switch (MC[i].RegisterType)
                 {
                     case RegType.Coil0:
                         MbAdd = MC[i].From;
@@ -318,7 +318,7 @@ namespace ConfigWizard {
                 // REAL tags put the swap order in front of the address, as in
                 // MST001_R002_ABCD40005. Import takes the first four characters as Swap, the fifth
                 // as the type digit and the rest as From.
-                if (MC[i].RegsterType == RegType.Rsg3Real || MC[i].RegsterType == RegType.Rsg4Real)
+                if (MC[i].RegisterType == RegType.Rsg3Real || MC[i].RegisterType == RegType.Rsg4Real)
                 {
                     if (MC[i].DataDirection == DataFlow.Ab2Modbus)
                     {
@@ -331,7 +331,7 @@ namespace ConfigWizard {
                         tag = string.Format(@"TAG,,MST{0:D3}_R{1:D3}_{2}" + @"{3:D5}" + @",""{6}"",""REAL[{4}]"","""",""{5}""", (i + 1), MC[i].Station, MC[i].Swap, MbAdd, MC[i].Size / 2, REALType, Properties.Resources.MasterDesp + ":" + MC[i].Description);
                     }
                 }
-                else if (MC[i].RegsterType == RegType.Coil0 || MC[i].RegsterType == RegType.Coil1)
+                else if (MC[i].RegisterType == RegType.Coil0 || MC[i].RegisterType == RegType.Coil1)
                 {
                     if (MC[i].DataDirection == DataFlow.Ab2Modbus)
                     {
@@ -718,10 +718,10 @@ namespace ConfigWizard {
                                         switch (DESC[2][0])
                                         {
                                             case '3':
-                                                MC.RegsterType = RegType.Rsg3Int;
+                                                MC.RegisterType = RegType.Rsg3Int;
                                                 break;
                                             case '4':
-                                                MC.RegsterType = RegType.Rsg4Int;
+                                                MC.RegisterType = RegType.Rsg4Int;
                                                 break;
                                             default:
                                                 throw new Exception();
@@ -737,10 +737,10 @@ namespace ConfigWizard {
                                         switch (DESC[2][0])
                                         {
                                             case '0':
-                                                MC.RegsterType = RegType.Coil0;
+                                                MC.RegisterType = RegType.Coil0;
                                                 break;
                                             case '1':
-                                                MC.RegsterType = RegType.Coil1;
+                                                MC.RegisterType = RegType.Coil1;
                                                 break;
                                             default:
                                                 throw new Exception();
@@ -761,10 +761,10 @@ namespace ConfigWizard {
                                         switch (DESC[2][4])
                                         {
                                             case '3':
-                                                MC.RegsterType = RegType.Rsg3Real;
+                                                MC.RegisterType = RegType.Rsg3Real;
                                                 break;
                                             case '4':
-                                                MC.RegsterType = RegType.Rsg4Real;
+                                                MC.RegisterType = RegType.Rsg4Real;
                                                 break;
                                             default:
                                                 throw new Exception();
@@ -825,7 +825,7 @@ namespace ConfigWizard {
         public string Name { get; set; }
         public int Station = 1;
         public int Size = 1;
-        public RegType RegsterType;
+        public RegType RegisterType;
         public SWAP Swap;
         public DataFlow DataDirection;
         public int Index = 1;

@@ -155,7 +155,7 @@ namespace ConfigWizard
                 MasterCmd mc = this.listBox.SelectedItem as MasterCmd;
 
                 this.textBox_Name.Text = mc.Name;
-                this.comboBox_RegType.SelectedIndex = (int)mc.RegsterType;
+                this.comboBox_RegType.SelectedIndex = (int)mc.RegisterType;
                 this.comboBox_swap.SelectedIndex = (int)mc.Swap;
                 this.num_Slaveid.Value = (decimal)mc.Station;
 
@@ -352,7 +352,7 @@ namespace ConfigWizard
             
             // The combo box indexes are cast directly to the enums, so the order of items in the
             // combo boxes must match RegType and SWAP.
-            MC.RegsterType = (RegType)this.comboBox_RegType.SelectedIndex;
+            MC.RegisterType = (RegType)this.comboBox_RegType.SelectedIndex;
             MC.Size = (int)this.numeric_Size.Value;
             MC.Station = (int)this.num_Slaveid.Value;
             MC.Swap = (SWAP)this.comboBox_swap.SelectedIndex;

@@ -69,7 +69,7 @@ namespace ConfigWizard
                     int num = 0;
                     // A RegType outside these cases leaves num at 0 and the type strings null,
                     // which then print as empty.
-                    switch (_MasterCmd.RegsterType)
+                    switch (_MasterCmd.RegisterType)
                     {
                         case RegType.Coil0:
                             num = _MasterCmd.From;
@@ -109,7 +109,7 @@ namespace ConfigWizard
                         // RegType values ordered after Rsg4Int (the Real kinds) count two
                         // registers per element, so the array length is Size / 2 and the swap mode
                         // goes into the tag name; an odd Size drops the last register.
-                        if (_MasterCmd.RegsterType > RegType.Rsg4Int)
+                        if (_MasterCmd.RegisterType > RegType.Rsg4Int)
                         {
                             // Example: Index 3, Station 7, Rsg4Real, From 12 gives num 40012 and a
                             // name of the form MST003_W007_<Swap>40012.
@@ -121,7 +121,7 @@ namespace ConfigWizard
                             str = string.Format("MST{0:D3}_W{1:D3}_{2:D5}", _MasterCmd.Index, _MasterCmd.Station, num);
                             str2 = string.Format("{0}[{1}]", str4, _MasterCmd.Size);
                         }
-                        if (_MasterCmd.RegsterType == RegType.Rsg3Real || _MasterCmd.RegsterType == RegType.Rsg4Real)
+                        if (_MasterCmd.RegisterType == RegType.Rsg3Real || _MasterCmd.RegisterType == RegType.Rsg4Real)
                         {
                             // The end address is num + Size - 1, so Size 1 gives a range of one
                             // address; Size 0 makes the end fall below the start.
@@ -134,7 +134,7 @@ namespace ConfigWizard
                     }
                     else
                     {
-                        if (_MasterCmd.RegsterType > RegType.Rsg4Int)
+                        if (_MasterCmd.RegisterType > RegType.Rsg4Int)
                         {
                             str = string.Format("MST{0:D3}_R{1:D3}_{2}{3:D5}", _MasterCmd.Index, _MasterCmd.Station, _MasterCmd.Swap.ToString(), (int)num);
                             str2 = string.Format("{0}[{1}]", str4, _MasterCmd.Size / 2);
@@ -144,7 +144,7 @@ namespace ConfigWizard
                             str = string.Format("MST{0:D3}_R{1:D3}_{2:D5}", _MasterCmd.Index, _MasterCmd.Station, num);
                             str2 = string.Format("{0}[{1}]", str4, _MasterCmd.Size);
                         }
-                        if (_MasterCmd.RegsterType == RegType.Rsg3Real || _MasterCmd.RegsterType == RegType.Rsg4Real)
+                        if (_MasterCmd.RegisterType == RegType.Rsg3Real || _MasterCmd.RegisterType == RegType.Rsg4Real)
                         {
                             TagDescription = string.Format(Properties.Resources.MasterReadTagDesc, _MasterCmd.Station, str5, num, (int)num + _MasterCmd.Size - 1, str);
                         }
@@ -153,7 +153,7 @@ namespace ConfigWizard
                             TagDescription = string.Format(Properties.Resources.MasterReadTagDesc, _MasterCmd.Station, str5, num, (int)num + _MasterCmd.Size - 1, str);
                         }
                     }
-                    if (_MasterCmd.RegsterType > RegType.Rsg4Int)
+                    if (_MasterCmd.RegisterType > RegType.Rsg4Int)
                     {
                         str3 = Properties.Resources.PrintFormatMoreTab;
                     }

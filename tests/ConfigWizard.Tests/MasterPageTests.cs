@@ -72,7 +72,7 @@ namespace ConfigWizard.Tests
 
             Click(page, "btn_New");
             MasterCmd added = (MasterCmd)list.Items[1];
-            Assert.Equal(RegType.Rsg4Real, added.RegsterType);
+            Assert.Equal(RegType.Rsg4Real, added.RegisterType);
             Assert.Equal(10, added.Size);
         }
 

@@ -93,8 +93,8 @@ namespace ConfigWizard.Tests
             Assert.Equal(Parity.Even, read.ParityValue);
             Assert.Equal(500, read.PollDelay);
             Assert.Equal(1200, read.RespTimeOut);
-            Func<MasterCmd, string> shape = c => string.Join(" ", c.Index, c.Name, c.Station, c.RegsterType, c.From, c.Size, c.DataDirection,
-                c.RegsterType > RegType.Rsg4Int ? c.Swap.ToString() : "");
+            Func<MasterCmd, string> shape = c => string.Join(" ", c.Index, c.Name, c.Station, c.RegisterType, c.From, c.Size, c.DataDirection,
+                c.RegisterType > RegType.Rsg4Int ? c.Swap.ToString() : "");
             Assert.Equal(written.CollectionMasterCommand.Values.OrderBy(c => c.Index).Select(shape),
                 read.CollectionMasterCommand.Values.OrderBy(c => c.Index).Select(shape));
         }

@@ -35,7 +35,7 @@ namespace ConfigWizard.Tests
             mc.Name = name;
             mc.Index = config.CollectionMasterCommand.Count + 1;
             mc.Station = station;
-            mc.RegsterType = type;
+            mc.RegisterType = type;
             mc.From = from;
             mc.Size = size;
             mc.DataDirection = flow;
