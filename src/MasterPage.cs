@@ -90,13 +90,13 @@ namespace ConfigWizard
         public override void InputData() 
         {//读取数据到控件上
             Dictionary<Guid, MasterCmd> all = this.config.CollectionMasterCommand;
-            var oa = from x in all orderby x.Value.Index select x.Value;
-            List<MasterCmd> ll =oa.ToList();
+            var ordered = from x in all orderby x.Value.Index select x.Value;
+            List<MasterCmd> commands =ordered.ToList();
 
             this.listBox.Items.Clear();
-            for (int i = 0; i < ll.Count; i++)
+            for (int i = 0; i < commands.Count; i++)
             {
-                this.listBox.Items.Add(ll[i]);
+                this.listBox.Items.Add(commands[i]);
             }
  
             // Selecting item 0 raises SelectedIndexChanged, which loads that command into the
@@ -157,10 +157,10 @@ namespace ConfigWizard
                 this.textBox_Name.Text = mc.Name;
                 this.comboBox_RegType.SelectedIndex = (int)mc.RegisterType;
                 this.comboBox_swap.SelectedIndex = (int)mc.Swap;
-                this.num_Slaveid.Value = (decimal)mc.Station;
+                this.num_Slaveid.Value = mc.Station;
 
-                this.numeric_Size.Value = (decimal)mc.Size;
-                this.numeric_from.Value = (decimal)mc.From;
+                this.numeric_Size.Value = mc.Size;
+                this.numeric_from.Value = mc.From;
                 if (mc.DataDirection == DataFlow.Ab2Modbus) // data flow direction
                 {
                     Data2Left = false;
