@@ -113,7 +113,7 @@ namespace ConfigWizard
                         {
                             // Example: Index 3, Station 7, Rsg4Real, From 12 gives num 40012 and a
                             // name of the form MST003_W007_<Swap>40012.
-                            str = string.Format("MST{0:D3}_W{1:D3}_{2}{3:D5}", _MasterCmd.Index, _MasterCmd.Station, _MasterCmd.Swap.ToString(), (int)num);
+                            str = string.Format("MST{0:D3}_W{1:D3}_{2}{3:D5}", _MasterCmd.Index, _MasterCmd.Station, _MasterCmd.Swap.ToString(), num);
                             str2 = string.Format("{0}[{1}]", str4, _MasterCmd.Size / 2);
                         }
                         else
@@ -121,22 +121,15 @@ namespace ConfigWizard
                             str = string.Format("MST{0:D3}_W{1:D3}_{2:D5}", _MasterCmd.Index, _MasterCmd.Station, num);
                             str2 = string.Format("{0}[{1}]", str4, _MasterCmd.Size);
                         }
-                        if (_MasterCmd.RegisterType == RegType.Rsg3Real || _MasterCmd.RegisterType == RegType.Rsg4Real)
-                        {
-                            // The end address is num + Size - 1, so Size 1 gives a range of one
-                            // address; Size 0 makes the end fall below the start.
-                            TagDescription = string.Format(Properties.Resources.MasterWriteTagDesc, str, _MasterCmd.Station, str5, num, (int)num + _MasterCmd.Size - 1);
-                        }
-                        else
-                        {
-                            TagDescription = string.Format(Properties.Resources.MasterWriteTagDesc, str, _MasterCmd.Station, str5, num, (int)num + _MasterCmd.Size - 1);
-                        }
+                        // The end address is num + Size - 1, so Size 1 gives a range of one
+                        // address; Size 0 makes the end fall below the start.
+                        TagDescription = string.Format(Properties.Resources.MasterWriteTagDesc, str, _MasterCmd.Station, str5, num, num + _MasterCmd.Size - 1);
                     }
                     else
                     {
                         if (_MasterCmd.RegisterType > RegType.Rsg4Int)
                         {
-                            str = string.Format("MST{0:D3}_R{1:D3}_{2}{3:D5}", _MasterCmd.Index, _MasterCmd.Station, _MasterCmd.Swap.ToString(), (int)num);
+                            str = string.Format("MST{0:D3}_R{1:D3}_{2}{3:D5}", _MasterCmd.Index, _MasterCmd.Station, _MasterCmd.Swap.ToString(), num);
                             str2 = string.Format("{0}[{1}]", str4, _MasterCmd.Size / 2);
                         }
                         else
@@ -144,25 +137,9 @@ namespace ConfigWizard
                             str = string.Format("MST{0:D3}_R{1:D3}_{2:D5}", _MasterCmd.Index, _MasterCmd.Station, num);
                             str2 = string.Format("{0}[{1}]", str4, _MasterCmd.Size);
                         }
-                        if (_MasterCmd.RegisterType == RegType.Rsg3Real || _MasterCmd.RegisterType == RegType.Rsg4Real)
-                        {
-                            TagDescription = string.Format(Properties.Resources.MasterReadTagDesc, _MasterCmd.Station, str5, num, (int)num + _MasterCmd.Size - 1, str);
-                        }
-                        else
-                        {
-                            TagDescription = string.Format(Properties.Resources.MasterReadTagDesc, _MasterCmd.Station, str5, num, (int)num + _MasterCmd.Size - 1, str);
-                        }
+                        TagDescription = string.Format(Properties.Resources.MasterReadTagDesc, _MasterCmd.Station, str5, num, num + _MasterCmd.Size - 1, str);
                     }
-                    if (_MasterCmd.RegisterType > RegType.Rsg4Int)
-                    {
-                        str3 = Properties.Resources.PrintFormatMoreTab;
-                    }
-                    else
-                    {
-                        str3 = Properties.Resources.PrintFormatMoreTab;
-                    }
-
-                    strtext += string.Format(str3, _MasterCmd.Index, str, str2, _MasterCmd.Name);
+                    strtext += string.Format(Properties.Resources.PrintFormatMoreTab, _MasterCmd.Index, str, str2, _MasterCmd.Name);
                     strtext += "\n";
                     // Second printed line per command: a blank first column, then the description
                     // under it.
@@ -175,7 +152,7 @@ namespace ConfigWizard
                     // time the page is shown and is kept for the later export.
                     _MasterCmd.Description = TagDescription;
 
-                    newItem.SubItems[0].Text = (_MasterCmd.Index).ToString();
+                    newItem.SubItems[0].Text = _MasterCmd.Index.ToString();
                     newItem.SubItems.Add(str);
                     newItem.SubItems.Add(str2);
                     newItem.SubItems.Add(TagDescription);
@@ -201,12 +178,12 @@ namespace ConfigWizard
                     index++;
                     ListViewItem newItem = new ListViewItem();
                     newItem.SubItems.Clear();
-                    str = string.Format("Coil00001"); ;
-                    str2 = string.Format("SINT[{0}]", config.Coil0.Size); ;
+                    str = "Coil00001";
+                    str2 = string.Format("SINT[{0}]", config.Coil0.Size);
                     str3 = string.Format(Properties.Resources.SlaveCoil0Desc, config.Coil0.Size);
                     config.Coil0.Description = str3;
 
-                    newItem.SubItems[0].Text = (index).ToString();
+                    newItem.SubItems[0].Text = index.ToString();
                     newItem.SubItems.Add(str);
                     newItem.SubItems.Add(str2);
                     newItem.SubItems.Add(str3);
@@ -216,8 +193,8 @@ namespace ConfigWizard
                 }
                 if (config.Coil1.Enable)
                 {
-                    str = string.Format("Coil10001"); ;
-                    str2 = string.Format("SINT[{0}]", config.Coil1.Size); ;
+                    str = "Coil10001";
+                    str2 = string.Format("SINT[{0}]", config.Coil1.Size);
                     // The block's base address is added to the size before it is formatted into
                     // the description; for example Size 100 gives 10100.
                     str3 = string.Format(Properties.Resources.SlaveCoil1Desc, config.Coil1.Size + 10000);
@@ -225,7 +202,7 @@ namespace ConfigWizard
                     index++;
                     ListViewItem newItem = new ListViewItem();
                     newItem.SubItems.Clear();
-                    newItem.SubItems[0].Text = (index).ToString();
+                    newItem.SubItems[0].Text = index.ToString();
                     newItem.SubItems.Add(str);
                     newItem.SubItems.Add(str2);
                     newItem.SubItems.Add(str3);
@@ -234,15 +211,15 @@ namespace ConfigWizard
                 }
                 if (config.Rsg30.Enable)
                 {
-                    str = string.Format("Rgst30001"); ;
-                    str2 = string.Format("INT[{0}]", config.Rsg30.Size); ;
+                    str = "Rgst30001";
+                    str2 = string.Format("INT[{0}]", config.Rsg30.Size);
                     str3 = string.Format(Properties.Resources.SlaveRsg30Desc, config.Rsg30.Size + 30000);
                     config.Rsg30.Description = str3;
 
                     index++;
                     ListViewItem newItem = new ListViewItem();
                     newItem.SubItems.Clear();
-                    newItem.SubItems[0].Text = (index).ToString();
+                    newItem.SubItems[0].Text = index.ToString();
                     newItem.SubItems.Add(str);
                     newItem.SubItems.Add(str2);
                     newItem.SubItems.Add(str3);
@@ -251,7 +228,7 @@ namespace ConfigWizard
                 }
                 if (config.Rsg40.Enable)
                 {
-                    str = string.Format("Rgst40001"); ;
+                    str = "Rgst40001";
                     str2 = string.Format("INT[{0}]", config.Rsg40.Size);
                     str3 = string.Format(Properties.Resources.SlaveRsg40Desc, config.Rsg40.Size + 40000);
                     config.Rsg40.Description = str3;
@@ -259,7 +236,7 @@ namespace ConfigWizard
                     index++;
                     ListViewItem newItem = new ListViewItem();
                     newItem.SubItems.Clear();
-                    newItem.SubItems[0].Text = (index).ToString();
+                    newItem.SubItems[0].Text = index.ToString();
                     newItem.SubItems.Add(str);
                     newItem.SubItems.Add(str2);
                     newItem.SubItems.Add(str3);
@@ -269,7 +246,7 @@ namespace ConfigWizard
                 }
                 if (config.Rsg31.Enable)
                 {
-                    str = string.Format("Rgst31001"); ;
+                    str = "Rgst31001";
                     // Real blocks report half the register count as array length, as on the master
                     // side.
                     str2 = string.Format("REAL[{0}]", config.Rsg31.Size / 2);
@@ -279,7 +256,7 @@ namespace ConfigWizard
                     index++;
                     ListViewItem newItem = new ListViewItem();
                     newItem.SubItems.Clear();
-                    newItem.SubItems[0].Text = (index).ToString();
+                    newItem.SubItems[0].Text = index.ToString();
                     newItem.SubItems.Add(str);
                     newItem.SubItems.Add(str2);
                     newItem.SubItems.Add(str3);
@@ -289,7 +266,7 @@ namespace ConfigWizard
                 }
                 if (config.Rsg41.Enable)
                 {
-                    str = string.Format("Rgst41001"); ;
+                    str = "Rgst41001";
                     str2 = string.Format("REAL[{0}]", config.Rsg41.Size / 2);
                     str3 = string.Format(Properties.Resources.SlaveRsg41Desc, config.Rsg41.Size + 41000);
                     config.Rsg41.Description = str3;
@@ -297,7 +274,7 @@ namespace ConfigWizard
                     index++;
                     ListViewItem newItem = new ListViewItem();
                     newItem.SubItems.Clear();
-                    newItem.SubItems[0].Text = (index).ToString();
+                    newItem.SubItems[0].Text = index.ToString();
                     newItem.SubItems.Add(str);
                     newItem.SubItems.Add(str2);
                     newItem.SubItems.Add(str3);
