@@ -29,9 +29,9 @@ namespace ConfigWizard
             string strtext = "\t\t\t";
             
             string TagDescription = string.Empty;
-            string str = string.Empty;
-            string str2 = string.Empty;
-            string str3 = string.Empty;
+            string tagName = string.Empty;
+            string dataType = string.Empty;
+            string blockDescription = string.Empty;
             // Columns are added once only; adding them again on every visit would repeat the
             // headers. Items are cleared below on every call.
             if (!lstInited)
@@ -58,88 +58,88 @@ namespace ConfigWizard
                 strtext += string.Format(Properties.Resources.PrintFormatMoreTab, Properties.Resources.TagNO, Properties.Resources.TagName, "\t"+Properties.Resources.TagType, Properties.Resources.TagDesp);
                 // Commands are listed by Index, not by dictionary order, so the numbering in the
                 // list, the printout and the stored descriptions match.
-                foreach (MasterCmd _MasterCmd in config.CollectionMasterCommand.Values.OrderBy(c => c.Index))
+                foreach (MasterCmd masterCmd in config.CollectionMasterCommand.Values.OrderBy(c => c.Index))
                 {
                     ListViewItem newItem = new ListViewItem();
                     newItem.SubItems.Clear();
                     strtext += "\n\n";
 
-                    string str4 = null;
-                    string str5 = null;
-                    int num = 0;
-                    // A RegType outside these cases leaves num at 0 and the type strings null,
-                    // which then print as empty.
-                    switch (_MasterCmd.RegisterType)
+                    string baseType = null;
+                    string addressKind = null;
+                    int address = 0;
+                    // A RegType outside these cases leaves address at 0 and the type strings
+                    // null, which then print as empty.
+                    switch (masterCmd.RegisterType)
                     {
                         case RegType.Coil0:
-                            num = _MasterCmd.From;
-                            str4 = "SINT";
-                            str5 = "Coil";
+                            address = masterCmd.From;
+                            baseType = "SINT";
+                            addressKind = "Coil";
                             break;
                         case RegType.Coil1:
                             // The offset puts the address in the 1xxxx block; Coil0 adds nothing,
                             // so From 5 reads as 00005 once padded by D5.
-                            num = 10000 + _MasterCmd.From;
-                            str4 = "SINT";
-                            str5 = "Coil";
+                            address = 10000 + masterCmd.From;
+                            baseType = "SINT";
+                            addressKind = "Coil";
                             break;
                         case RegType.Rsg3Int:
-                            num = 30000 + _MasterCmd.From;
-                            str4 = "INT";
-                            str5 = "Register";
+                            address = 30000 + masterCmd.From;
+                            baseType = "INT";
+                            addressKind = "Register";
                             break;
                         case RegType.Rsg4Int:
-                            num = 40000 + _MasterCmd.From;
-                            str4 = "INT";
-                            str5 = "Register";
+                            address = 40000 + masterCmd.From;
+                            baseType = "INT";
+                            addressKind = "Register";
                             break;
                         case RegType.Rsg3Real:
-                            num = 30000 + _MasterCmd.From;
-                            str4 = "REAL";
-                            str5 = "Register";
+                            address = 30000 + masterCmd.From;
+                            baseType = "REAL";
+                            addressKind = "Register";
                             break;
                         case RegType.Rsg4Real:
-                            num = 40000 + _MasterCmd.From;
-                            str4 = "REAL";
-                            str5 = "Register";
+                            address = 40000 + masterCmd.From;
+                            baseType = "REAL";
+                            addressKind = "Register";
                             break;
                     }
-                    if (_MasterCmd.DataDirection == DataFlow.Ab2Modbus)
+                    if (masterCmd.DataDirection == DataFlow.Ab2Modbus)
                     {
                         // RegType values ordered after Rsg4Int (the Real kinds) count two
                         // registers per element, so the array length is Size / 2 and the swap mode
                         // goes into the tag name; an odd Size drops the last register.
-                        if (_MasterCmd.RegisterType > RegType.Rsg4Int)
+                        if (masterCmd.RegisterType > RegType.Rsg4Int)
                         {
-                            // Example: Index 3, Station 7, Rsg4Real, From 12 gives num 40012 and a
-                            // name of the form MST003_W007_<Swap>40012.
-                            str = string.Format("MST{0:D3}_W{1:D3}_{2}{3:D5}", _MasterCmd.Index, _MasterCmd.Station, _MasterCmd.Swap.ToString(), num);
-                            str2 = string.Format("{0}[{1}]", str4, _MasterCmd.Size / 2);
+                            // Example: Index 3, Station 7, Rsg4Real, From 12 gives address 40012 and
+                            // a name of the form MST003_W007_<Swap>40012.
+                            tagName = string.Format("MST{0:D3}_W{1:D3}_{2}{3:D5}", masterCmd.Index, masterCmd.Station, masterCmd.Swap.ToString(), address);
+                            dataType = string.Format("{0}[{1}]", baseType, masterCmd.Size / 2);
                         }
                         else
                         {
-                            str = string.Format("MST{0:D3}_W{1:D3}_{2:D5}", _MasterCmd.Index, _MasterCmd.Station, num);
-                            str2 = string.Format("{0}[{1}]", str4, _MasterCmd.Size);
+                            tagName = string.Format("MST{0:D3}_W{1:D3}_{2:D5}", masterCmd.Index, masterCmd.Station, address);
+                            dataType = string.Format("{0}[{1}]", baseType, masterCmd.Size);
                         }
-                        // The end address is num + Size - 1, so Size 1 gives a range of one
+                        // The end address is address + Size - 1, so Size 1 gives a range of one
                         // address; Size 0 makes the end fall below the start.
-                        TagDescription = string.Format(Properties.Resources.MasterWriteTagDesc, str, _MasterCmd.Station, str5, num, num + _MasterCmd.Size - 1);
+                        TagDescription = string.Format(Properties.Resources.MasterWriteTagDesc, tagName, masterCmd.Station, addressKind, address, address + masterCmd.Size - 1);
                     }
                     else
                     {
-                        if (_MasterCmd.RegisterType > RegType.Rsg4Int)
+                        if (masterCmd.RegisterType > RegType.Rsg4Int)
                         {
-                            str = string.Format("MST{0:D3}_R{1:D3}_{2}{3:D5}", _MasterCmd.Index, _MasterCmd.Station, _MasterCmd.Swap.ToString(), num);
-                            str2 = string.Format("{0}[{1}]", str4, _MasterCmd.Size / 2);
+                            tagName = string.Format("MST{0:D3}_R{1:D3}_{2}{3:D5}", masterCmd.Index, masterCmd.Station, masterCmd.Swap.ToString(), address);
+                            dataType = string.Format("{0}[{1}]", baseType, masterCmd.Size / 2);
                         }
                         else
                         {
-                            str = string.Format("MST{0:D3}_R{1:D3}_{2:D5}", _MasterCmd.Index, _MasterCmd.Station, num);
-                            str2 = string.Format("{0}[{1}]", str4, _MasterCmd.Size);
+                            tagName = string.Format("MST{0:D3}_R{1:D3}_{2:D5}", masterCmd.Index, masterCmd.Station, address);
+                            dataType = string.Format("{0}[{1}]", baseType, masterCmd.Size);
                         }
-                        TagDescription = string.Format(Properties.Resources.MasterReadTagDesc, _MasterCmd.Station, str5, num, num + _MasterCmd.Size - 1, str);
+                        TagDescription = string.Format(Properties.Resources.MasterReadTagDesc, masterCmd.Station, addressKind, address, address + masterCmd.Size - 1, tagName);
                     }
-                    strtext += string.Format(Properties.Resources.PrintFormatMoreTab, _MasterCmd.Index, str, str2, _MasterCmd.Name);
+                    strtext += string.Format(Properties.Resources.PrintFormatMoreTab, masterCmd.Index, tagName, dataType, masterCmd.Name);
                     strtext += "\n";
                     // Second printed line per command: a blank first column, then the description
                     // under it.
@@ -147,14 +147,14 @@ namespace ConfigWizard
                     // The stored description is prefixed with the command name, while the printed
                     // line keeps the bare text, so the list and the printout differ in this
                     // column.
-                    TagDescription = _MasterCmd.Name + " [" + TagDescription + "]";
+                    TagDescription = masterCmd.Name + " [" + TagDescription + "]";
                     // Writes back into the shared configuration, so the description changes each
                     // time the page is shown and is kept for the later export.
-                    _MasterCmd.Description = TagDescription;
+                    masterCmd.Description = TagDescription;
 
-                    newItem.SubItems[0].Text = _MasterCmd.Index.ToString();
-                    newItem.SubItems.Add(str);
-                    newItem.SubItems.Add(str2);
+                    newItem.SubItems[0].Text = masterCmd.Index.ToString();
+                    newItem.SubItems.Add(tagName);
+                    newItem.SubItems.Add(dataType);
                     newItem.SubItems.Add(TagDescription);
                     lstvw_Summary.Items.Add(newItem);
 
@@ -178,109 +178,109 @@ namespace ConfigWizard
                     index++;
                     ListViewItem newItem = new ListViewItem();
                     newItem.SubItems.Clear();
-                    str = "Coil00001";
-                    str2 = string.Format("SINT[{0}]", config.Coil0.Size);
-                    str3 = string.Format(Properties.Resources.SlaveCoil0Desc, config.Coil0.Size);
-                    config.Coil0.Description = str3;
+                    tagName = "Coil00001";
+                    dataType = string.Format("SINT[{0}]", config.Coil0.Size);
+                    blockDescription = string.Format(Properties.Resources.SlaveCoil0Desc, config.Coil0.Size);
+                    config.Coil0.Description = blockDescription;
 
                     newItem.SubItems[0].Text = index.ToString();
-                    newItem.SubItems.Add(str);
-                    newItem.SubItems.Add(str2);
-                    newItem.SubItems.Add(str3);
+                    newItem.SubItems.Add(tagName);
+                    newItem.SubItems.Add(dataType);
+                    newItem.SubItems.Add(blockDescription);
                     lstvw_Summary.Items.Add(newItem);
 
-                    strtext += string.Format(Properties.Resources.PrintFormat + "\n\n", index, str, str2,str3);
+                    strtext += string.Format(Properties.Resources.PrintFormat + "\n\n", index, tagName, dataType,blockDescription);
                 }
                 if (config.Coil1.Enable)
                 {
-                    str = "Coil10001";
-                    str2 = string.Format("SINT[{0}]", config.Coil1.Size);
+                    tagName = "Coil10001";
+                    dataType = string.Format("SINT[{0}]", config.Coil1.Size);
                     // The block's base address is added to the size before it is formatted into
                     // the description; for example Size 100 gives 10100.
-                    str3 = string.Format(Properties.Resources.SlaveCoil1Desc, config.Coil1.Size + 10000);
-                    config.Coil1.Description = str3;
+                    blockDescription = string.Format(Properties.Resources.SlaveCoil1Desc, config.Coil1.Size + 10000);
+                    config.Coil1.Description = blockDescription;
                     index++;
                     ListViewItem newItem = new ListViewItem();
                     newItem.SubItems.Clear();
                     newItem.SubItems[0].Text = index.ToString();
-                    newItem.SubItems.Add(str);
-                    newItem.SubItems.Add(str2);
-                    newItem.SubItems.Add(str3);
+                    newItem.SubItems.Add(tagName);
+                    newItem.SubItems.Add(dataType);
+                    newItem.SubItems.Add(blockDescription);
                     lstvw_Summary.Items.Add(newItem);
-                    strtext += string.Format(Properties.Resources.PrintFormat + "\n\n", index, str, str2, str3);
+                    strtext += string.Format(Properties.Resources.PrintFormat + "\n\n", index, tagName, dataType, blockDescription);
                 }
                 if (config.Rsg30.Enable)
                 {
-                    str = "Rgst30001";
-                    str2 = string.Format("INT[{0}]", config.Rsg30.Size);
-                    str3 = string.Format(Properties.Resources.SlaveRsg30Desc, config.Rsg30.Size + 30000);
-                    config.Rsg30.Description = str3;
+                    tagName = "Rgst30001";
+                    dataType = string.Format("INT[{0}]", config.Rsg30.Size);
+                    blockDescription = string.Format(Properties.Resources.SlaveRsg30Desc, config.Rsg30.Size + 30000);
+                    config.Rsg30.Description = blockDescription;
 
                     index++;
                     ListViewItem newItem = new ListViewItem();
                     newItem.SubItems.Clear();
                     newItem.SubItems[0].Text = index.ToString();
-                    newItem.SubItems.Add(str);
-                    newItem.SubItems.Add(str2);
-                    newItem.SubItems.Add(str3);
+                    newItem.SubItems.Add(tagName);
+                    newItem.SubItems.Add(dataType);
+                    newItem.SubItems.Add(blockDescription);
                     lstvw_Summary.Items.Add(newItem);
-                    strtext += string.Format(Properties.Resources.PrintFormat + "\n\n", index, str, str2, str3);
+                    strtext += string.Format(Properties.Resources.PrintFormat + "\n\n", index, tagName, dataType, blockDescription);
                 }
                 if (config.Rsg40.Enable)
                 {
-                    str = "Rgst40001";
-                    str2 = string.Format("INT[{0}]", config.Rsg40.Size);
-                    str3 = string.Format(Properties.Resources.SlaveRsg40Desc, config.Rsg40.Size + 40000);
-                    config.Rsg40.Description = str3;
+                    tagName = "Rgst40001";
+                    dataType = string.Format("INT[{0}]", config.Rsg40.Size);
+                    blockDescription = string.Format(Properties.Resources.SlaveRsg40Desc, config.Rsg40.Size + 40000);
+                    config.Rsg40.Description = blockDescription;
 
                     index++;
                     ListViewItem newItem = new ListViewItem();
                     newItem.SubItems.Clear();
                     newItem.SubItems[0].Text = index.ToString();
-                    newItem.SubItems.Add(str);
-                    newItem.SubItems.Add(str2);
-                    newItem.SubItems.Add(str3);
+                    newItem.SubItems.Add(tagName);
+                    newItem.SubItems.Add(dataType);
+                    newItem.SubItems.Add(blockDescription);
                     lstvw_Summary.Items.Add(newItem);
 
-                    strtext += string.Format(Properties.Resources.PrintFormat + "\n\n", index, str, str2, str3);
+                    strtext += string.Format(Properties.Resources.PrintFormat + "\n\n", index, tagName, dataType, blockDescription);
                 }
                 if (config.Rsg31.Enable)
                 {
-                    str = "Rgst31001";
+                    tagName = "Rgst31001";
                     // Real blocks report half the register count as array length, as on the master
                     // side.
-                    str2 = string.Format("REAL[{0}]", config.Rsg31.Size / 2);
-                    str3 = string.Format(Properties.Resources.SlaveRsg31Desc, config.Rsg31.Size + 31000);
-                    config.Rsg31.Description = str3;
+                    dataType = string.Format("REAL[{0}]", config.Rsg31.Size / 2);
+                    blockDescription = string.Format(Properties.Resources.SlaveRsg31Desc, config.Rsg31.Size + 31000);
+                    config.Rsg31.Description = blockDescription;
 
                     index++;
                     ListViewItem newItem = new ListViewItem();
                     newItem.SubItems.Clear();
                     newItem.SubItems[0].Text = index.ToString();
-                    newItem.SubItems.Add(str);
-                    newItem.SubItems.Add(str2);
-                    newItem.SubItems.Add(str3);
+                    newItem.SubItems.Add(tagName);
+                    newItem.SubItems.Add(dataType);
+                    newItem.SubItems.Add(blockDescription);
                     lstvw_Summary.Items.Add(newItem);
 
-                    strtext += string.Format(Properties.Resources.PrintFormat + "\n\n", index, str, str2, str3);
+                    strtext += string.Format(Properties.Resources.PrintFormat + "\n\n", index, tagName, dataType, blockDescription);
                 }
                 if (config.Rsg41.Enable)
                 {
-                    str = "Rgst41001";
-                    str2 = string.Format("REAL[{0}]", config.Rsg41.Size / 2);
-                    str3 = string.Format(Properties.Resources.SlaveRsg41Desc, config.Rsg41.Size + 41000);
-                    config.Rsg41.Description = str3;
+                    tagName = "Rgst41001";
+                    dataType = string.Format("REAL[{0}]", config.Rsg41.Size / 2);
+                    blockDescription = string.Format(Properties.Resources.SlaveRsg41Desc, config.Rsg41.Size + 41000);
+                    config.Rsg41.Description = blockDescription;
 
                     index++;
                     ListViewItem newItem = new ListViewItem();
                     newItem.SubItems.Clear();
                     newItem.SubItems[0].Text = index.ToString();
-                    newItem.SubItems.Add(str);
-                    newItem.SubItems.Add(str2);
-                    newItem.SubItems.Add(str3);
+                    newItem.SubItems.Add(tagName);
+                    newItem.SubItems.Add(dataType);
+                    newItem.SubItems.Add(blockDescription);
                     lstvw_Summary.Items.Add(newItem);
 
-                    strtext += string.Format(Properties.Resources.PrintFormat + "\n\n", index, str, str2, str3);
+                    strtext += string.Format(Properties.Resources.PrintFormat + "\n\n", index, tagName, dataType, blockDescription);
                 }
             }
 
