@@ -53,36 +53,30 @@ namespace ConfigWizard
             // block keeps the disabled spinner set in InitLocalString.
             ck_0x.Checked = config.Coil0.Enable;
             num_size_0x.Value = config.Coil0.Size;
-            String text0x = "00001 to {0:D5}";
-            textBox_0x.Text = String.Format(text0x, config.Coil0.Size);
+            textBox_0x.Text = String.Format("00001 to {0:D5}", config.Coil0.Size);
 
             ck_1x.Checked = config.Coil1.Enable;
             num_size_1x.Value = config.Coil1.Size;
-            String text1x = "10001 to {0:D5}";
             // The end of the range is offset plus size. Example: size 5 shows "10001 to 10005".
-            textBox_1x.Text = String.Format(text1x, 10000 + config.Coil1.Size);
+            textBox_1x.Text = String.Format("10001 to {0:D5}", 10000 + config.Coil1.Size);
 
             ck_3x.Checked = config.Rsg30.Enable;
             num_size_3x.Value = config.Rsg30.Size;
-            String text3x = "30001 to {0:D5}";
-            textBox_3x.Text = String.Format(text3x, 30000 + config.Rsg30.Size);
+            textBox_3x.Text = String.Format("30001 to {0:D5}", 30000 + config.Rsg30.Size);
 
             ck_4x.Checked = config.Rsg40.Enable;
             num_size_4x.Value = config.Rsg40.Size;
-            String text4x = "40001 to {0:D5}";
-            textBox_4x.Text = String.Format(text4x, 40000 + config.Rsg40.Size);
+            textBox_4x.Text = String.Format("40001 to {0:D5}", 40000 + config.Rsg40.Size);
 
             ck_31.Checked = config.Rsg31.Enable;
             // Setting Value runs the even-size handler. An odd stored size is rounded against the
             // current last31size, which is 0 on the first load, so it goes up.
             num_size_31.Value = config.Rsg31.Size;
-            String text31 = "31001 to {0:D5}";
-            textBox_31.Text = String.Format(text31, 31000 + (int)num_size_31.Value);
+            textBox_31.Text = String.Format("31001 to {0:D5}", 31000 + (int)num_size_31.Value);
 
             ck_41.Checked = config.Rsg41.Enable;
             num_size_41.Value = config.Rsg41.Size;
-            String text41 = "41001 to {0:D5}";
-            textBox_41.Text = String.Format(text41, 41000 + (int)num_size_41.Value);
+            textBox_41.Text = String.Format("41001 to {0:D5}", 41000 + (int)num_size_41.Value);
 
             // An ID outside 1..247 would make the Value assignment throw, so 1 is used instead.
             if ((config.SlaveID > 0) && (config.SlaveID < 248))//maximum station address is 247
@@ -199,7 +193,7 @@ namespace ConfigWizard
         /// </summary>
         private void num_size_31_ValueChanged(object sender, EventArgs e)
         {
-            if (((num_size_31.Value % 2) == 1))
+            if (num_size_31.Value % 2 == 1)
             {
                 if (last31size > num_size_31.Value)
                 {
@@ -235,7 +229,7 @@ namespace ConfigWizard
         /// </summary>
         private void num_size_41_ValueChanged(object sender, EventArgs e)
         {
-            if (((num_size_41.Value % 2) == 1))
+            if (num_size_41.Value % 2 == 1)
             {
                 if (last41size > num_size_41.Value)
                 {
