@@ -446,8 +446,7 @@ namespace ConfigWizard {
         /// </summary>
         void WriteHeader(StreamWriter writer)
         {
-            string header = @"";
-            header = @"remark,""Company = """;
+            string header = @"remark,""Company = """;
             writer.WriteLine(header);
             header = @"0.3";
             writer.WriteLine(header);
@@ -471,7 +470,7 @@ namespace ConfigWizard {
                 }
                 catch (Exception ex)
                 {
-                    return ex.Message.ToString();
+                    return ex.Message;
                 }
 
                 // Starts at 1 to skip the remark line. Cells are taken by position, with the name
@@ -684,16 +683,16 @@ namespace ConfigWizard {
                         {
                             // A command name must split on '_' into exactly three parts, as in
                             // MST001_R002_40005. Any other shape is ignored.
-                            string[] DESC = cells[2].Split(new char[] { '_' });
+                            string[] nameParts = cells[2].Split(new char[] { '_' });
                             try
                             {
-                                if (DESC.Length == 3)
+                                if (nameParts.Length == 3)
                                 {
                                     MasterCmd MC = new MasterCmd(Guid.NewGuid());
                                     // These lines drop the MST prefix and the R or W letter. For
                                     // example, "R002" gives station 2.
-                                    MC.Index = Convert.ToInt32(DESC[0].Substring(3));
-                                    MC.Station = Convert.ToInt32(DESC[1].Substring(1));
+                                    MC.Index = Convert.ToInt32(nameParts[0].Substring(3));
+                                    MC.Station = Convert.ToInt32(nameParts[1].Substring(1));
                                     string NameDesc = cells[3];
                                     NameDesc = NameDesc.Replace(@"""", "");
                                     NameDesc = NameDesc.Replace(@":Master:", "");
@@ -702,7 +701,7 @@ namespace ConfigWizard {
                                     // command.
                                     int Index = NameDesc.LastIndexOf(@" [");
                                     MC.Name = NameDesc.Substring(0, Index);
-                                    if (DESC[1].StartsWith("R"))
+                                    if (nameParts[1].StartsWith("R"))
                                         MC.DataDirection = DataFlow.Modbus2AB;
                                     else
                                         MC.DataDirection = DataFlow.Ab2Modbus;
@@ -714,8 +713,8 @@ namespace ConfigWizard {
                                         MC.Size = Convert.ToInt32(strSize);
                                         // The first digit is the register type and is cut off. For
                                         // example, "40005" gives From 5 and type Rsg4Int.
-                                        MC.From = Convert.ToInt32(DESC[2].Substring(1));
-                                        switch (DESC[2][0])
+                                        MC.From = Convert.ToInt32(nameParts[2].Substring(1));
+                                        switch (nameParts[2][0])
                                         {
                                             case '3':
                                                 MC.RegisterType = RegType.Rsg3Int;
@@ -733,8 +732,8 @@ namespace ConfigWizard {
                                         strSize = strSize.Replace(@"]", "");
                                         strSize = strSize.Replace(@"""", "");
                                         MC.Size = Convert.ToInt32(strSize);
-                                        MC.From = Convert.ToInt32(DESC[2].Substring(1));
-                                        switch (DESC[2][0])
+                                        MC.From = Convert.ToInt32(nameParts[2].Substring(1));
+                                        switch (nameParts[2][0])
                                         {
                                             case '0':
                                                 MC.RegisterType = RegType.Coil0;
@@ -757,8 +756,8 @@ namespace ConfigWizard {
                                         MC.Size = MC.Size * 2;
                                         // Here the address follows the four swap letters. For
                                         // example, "ABCD40005" gives type digit '4' and From 5.
-                                        MC.From = Convert.ToInt32(DESC[2].Substring(5));
-                                        switch (DESC[2][4])
+                                        MC.From = Convert.ToInt32(nameParts[2].Substring(5));
+                                        switch (nameParts[2][4])
                                         {
                                             case '3':
                                                 MC.RegisterType = RegType.Rsg3Real;
@@ -769,7 +768,7 @@ namespace ConfigWizard {
                                             default:
                                                 throw new Exception();
                                         }
-                                        switch (DESC[2].Substring(0, 4))
+                                        switch (nameParts[2].Substring(0, 4))
                                         {
                                             case "ABCD":
                                                 MC.Swap = SWAP.ABCD;
