@@ -357,7 +357,7 @@ namespace ConfigWizard
             textBox_Mac.Text = string.Format("{0:X2}-{1:X2}-{2:X2}-{3:X2}-{4:X2}-{5:X2}",
                                               Mac_Addr[0], Mac_Addr[1], Mac_Addr[2], Mac_Addr[3], Mac_Addr[4], Mac_Addr[5]);
             // Slot is a byte, so the value always stays within the control's 0 to 255 range.
-            numericUpDown_slot.Value = Convert.ToUInt16(Slot);
+            numericUpDown_slot.Value = Slot;
             CurIP = ipEditBox_IP.Text;
             return true;
         }      
@@ -480,8 +480,7 @@ namespace ConfigWizard
 
         public override string OutputData()
         {
-            string result = null;
-            return result;
+            return null;
         }
 
         private void radio_Edit_CheckedChanged(object sender, EventArgs e)
